@@ -15,7 +15,7 @@ namespace CopyMinecraftProfile
     {
         string _MinecraftDirectory = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\.Minecraft\";
         string _OldProfileFileName = "launcher_profiles.json";
-        string _NewProfilesName = "launcher_profiles_microsoft_store.json";
+        string _NewProfileFileName = "launcher_profiles_microsoft_store.json";
         public MainWindow()
         {
             InitializeComponent();
@@ -44,11 +44,11 @@ namespace CopyMinecraftProfile
 
         private void CmdDoIt_Click(object sender, RoutedEventArgs e)
         {
-            if (File.Exists(System.IO.Path.Combine(_MinecraftDirectory, _NewProfilesName)))
+            if (File.Exists(System.IO.Path.Combine(_MinecraftDirectory, _NewProfileFileName)))
             {
-                File.Delete(System.IO.Path.Combine(_MinecraftDirectory, _NewProfilesName));
+                File.Delete(System.IO.Path.Combine(_MinecraftDirectory, _NewProfileFileName));
             }
-            File.Copy(System.IO.Path.Combine(_MinecraftDirectory, _OldProfileFileName), System.IO.Path.Combine(_MinecraftDirectory, _NewProfilesName));
+            File.Copy(System.IO.Path.Combine(_MinecraftDirectory, _OldProfileFileName), System.IO.Path.Combine(_MinecraftDirectory, _NewProfileFileName));
             MessageBox.Show("It is done, you can close this app and launch the Minecraft Launcher", "Success",MessageBoxButton.OK, MessageBoxImage.Asterisk);
         }
 
